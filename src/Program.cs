@@ -1,8 +1,8 @@
-using PELRIMEX;
-using PELRIMEX.API;
-using PELRIMEX.Interface;
-using PELRIMEX.IO;
-using PELRIMEX.Threads;
+using IDS;
+using IDS.API;
+using IDS.Interface;
+using IDS.IO;
+using IDS.Threads;
 using SDC.Properties;
 using System;
 using System.Drawing;
@@ -230,8 +230,36 @@ namespace SDC.Properties
    }
 }
 
+namespace SHDocVw
+{
+   [ComImport, Guid("85CB6900-4D95-11CF-960C-0080C7F4EE85"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+   public interface ShellWindows : System.Collections.IEnumerable
+   {
+      [DispId(-4)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")][MethodImpl(MethodImplOptions.InternalCall)]
+      new System.Collections.IEnumerator GetEnumerator();
+   }
+
+   [ComImport, Guid("D30C1661-CDAF-11D0-8A3E-00C04FC9E26E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+   public interface InternetExplorer
+   {
+      [DispId(-515)]
+      int HWND { [DispId(-515), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+      [DispId(400)]
+      string FullName { [DispId(400), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
+
+      [DispId(203)]
+      object Document { [DispId(203), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IDispatch)] get; }
+   }
+}
+
 namespace Shell32
 {
+   [ComImport, Guid("E7A1AF80-4D96-11CF-960C-0080C7F4EE85"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+   public interface IShellFolderViewDual
+   {
+   }
+
    [ComImport, Guid("FAC32C80-CBE4-11CE-8350-444553540000"), DefaultMember("Name"), TypeIdentifier]
    public interface FolderItem
    {
