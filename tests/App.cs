@@ -24,8 +24,8 @@ namespace SDC.Tests
       #region Values.
       /// <summary> The texts of the message boxes shown, each closed as it opened. </summary>
       protected readonly List<string> Said = new List<string>();
-      /// <summary> The other dialogs shown, each closed as it opened. </summary>
-      protected readonly List<Form> Dialogs = new List<Form>();
+      /// <summary> The texts and pictures of the other dialogs shown, each closed as it opened. </summary>
+      protected readonly List<string> Dialogs = new List<string>();
       protected static readonly string[] DigitLabels = { "labDay0", "labDay1", "labMonth0", "labMonth1", "labHour0", "labHour1",
          "labMin0", "labMin1", "labYear0", "labYear1", "labSec0", "labSec1" };
       /// <summary> Mono runs message loops only on the first thread that ran one, so every Main runs on this one. </summary>
@@ -74,7 +74,7 @@ namespace SDC.Tests
                   // Mono's message box keeps its text in this field.
                   FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                   if (text != null) { Said.Add((string)text.GetValue(dialog)); }
-                  else { Dialogs.Add(dialog); }
+                  else { Dialogs.Add(Shows(dialog)); }
                   dialog.Close();
                }
             };
@@ -92,7 +92,9 @@ namespace SDC.Tests
             form.Invoke(new MethodInvoker(() => { }));
             if (worker) Assert.True(Wait(WorkerRuns), "the worker didn't start");
             act(form);
-            On(form, () => { if (form.Visible) form.Close(); });
+            try { On(form, () => { if (form.Visible) form.Close(); }); }
+            // The form may have closed itself.
+            catch (Exception x) when (x is ObjectDisposedException || x is InvalidOperationException) { }
          }
          Assert.True(ended.Wait(30000), "the program didn't end");
          if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
@@ -124,6 +126,9 @@ namespace SDC.Tests
       protected static void On(Form form, Action action) => form.Invoke(action);
       /// <summary> Gives the value read on the form's thread. </summary>
       protected static T On<T>(Form form, Func<T> read) => (T)form.Invoke(read);
+      /// <summary> The texts of the control and all within it, and [picture] for each picture shown. </summary>
+      private static string Shows(Control control) => control.Text + (control is PictureBox box && box.Image != null ? "[picture]" : Str.Empty) +
+         string.Concat(control.Controls.Cast<Control>().Select(inner => "|" + Shows(inner)));
       protected static Control Find(Form form, string name) => On(form, () => form.Controls.Find(name, true)[0]);
       /// <summary> The twelve digits shown, in index order. </summary>
       protected static string Digits(Form form) => On(form, () => string.Concat(DigitLabels.Select(name => Find(form, name).Text)));
