@@ -58,8 +58,8 @@ namespace SDC.Tests
          ui.Start();
          return runs;
       }
-      /// <summary> Runs Main on a thread of its own and, once the form has shown and its worker has started when worker
-      /// is set, hands act the form on this thread; then closes the form. </summary>
+      /// <summary> Runs Main on the UI thread and, once the form has shown and its worker has started when worker is set,
+      /// hands act the form on this thread; then closes the form. </summary>
       protected void Start(Action<FormDate> act, bool worker = true)
       {
          Exception error = null;
@@ -90,11 +90,17 @@ namespace SDC.Tests
             // Calls queue behind the Shown event, and the second waits for what Shown's own DoEvents let through.
             form.Invoke(new MethodInvoker(() => { }));
             form.Invoke(new MethodInvoker(() => { }));
-            if (worker) Assert.True(Wait(WorkerRuns), "the worker didn't start");
-            act(form);
-            try { On(form, () => { if (form.Visible) form.Close(); }); }
-            // The form may have closed itself.
-            catch (Exception x) when (x is ObjectDisposedException || x is InvalidOperationException) { }
+            try
+            {
+               if (worker) Assert.True(Wait(WorkerRuns), "the worker didn't start");
+               act(form);
+            }
+            finally
+            {
+               try { On(form, () => { if (form.Visible) form.Close(); }); }
+               // The form may have closed itself.
+               catch (Exception x) when (x is ObjectDisposedException || x is InvalidOperationException) { }
+            }
          }
          Assert.True(ended.Wait(30000), "the program didn't end");
          if (error != null) ExceptionDispatchInfo.Capture(error).Throw();

@@ -154,6 +154,8 @@ namespace SDC.Tests
          Assert.True(Reg.SetStartup(true, null, true, false));
          Start(form =>
          {
+            // The failure to register it again is shown first.
+            Assert.True(Wait(() => Said.Count > 0));
             Handle(form, "btnDisable_Click");
             Assert.False(Files.Is(Sett.File("Hotkey.txt")));
             Assert.Equal("Set hotkey", On(form, () => Find(form, "btnHotkey").Text));
