@@ -429,11 +429,10 @@ namespace SDC
 		{
 			if (SetHotkey) { return; }
 			else
-			if (char.IsNumber(e.KeyChar))
+			if (char.IsDigit(e.KeyChar))
 			{
-				// Only the first character is parsed, so IsNumber must have passed on a digit;
-				// non-ASCII numeric characters would throw here.
-				UpDate(int.Parse(e.KeyChar.ToString()), true);
+				// A decimal digit of any script, such as Arabic-Indic, types its value 0-9.
+				UpDate((int)char.GetNumericValue(e.KeyChar), true);
 			}
 			else if (e.KeyChar == '\r')
 			{

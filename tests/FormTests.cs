@@ -44,6 +44,9 @@ namespace SDC.Tests
             Raise(Find(form, "labYear0"), "OnClick", EventArgs.Empty);
             Type(form, "99");
             Assert.Equal("99", Digits(form).Substring(8, 2));
+            // A digit of another script types its value: Arabic-Indic 4 in the seconds' tens.
+            Type(form, "\u0664");
+            Assert.Equal("4", Digits(form).Substring(10, 1));
          });
       }
 
