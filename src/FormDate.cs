@@ -521,7 +521,7 @@ namespace SDC
 		}
 		#endregion
 
-		#region Date and time labels and IDS.Interface.UI.
+		#region Date and time labels and UI.
 		/// <summary> Stops the hotkey capture. </summary>
 		private void FormDate_Deactivate(object sender, EventArgs e)
 		{
