@@ -451,7 +451,7 @@ namespace SDC
 				else { Set(false); }
 				#endregion
 			}
-			else if (e.KeyChar == 27 /* ESC key */) Close();
+			else if (e.KeyChar == (char)Keys.Escape) Close();
 		}
 		/// <summary> Captures a hotkey, or moves and changes the selected index with the keyboard; F1 shows the about dialog. </summary>
 		private void FormDate_KeyDown(object sender, KeyEventArgs e)
