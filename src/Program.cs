@@ -110,10 +110,9 @@ namespace SDC
       {
          try
          {
-            Type typ = typeof(FormDate);
             foreach (Form form in Application.OpenForms)
             {
-               if (form.GetType() == typ)
+               if (form.GetType() == typeof(FormDate))
                {
                   string selFile = GetSelectedFile();
                   if (form.WindowState == FormWindowState.Minimized)
